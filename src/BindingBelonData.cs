@@ -10,7 +10,7 @@ namespace UMUploadFormalizedData.Model.Models;
 /// </summary>
 [System.Serializable]
 [DataContract]
-public class BindingBelonData : BelonData, IBinding<IBelonConceptData, BindingBelonData>
+public class BindingBelonData : BelonData, IBinding<IBelonConceptData>
 {
 	/// <summary>
 	/// Используется для связи с порождающим понятием

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using UMKBCoreAPI.Enums;
 using UMUploadFormalizedData.Model.Models.Extension;
 using UMUploadFormalizedData.Model.Models.Interfaces;
 

@@ -29,7 +29,7 @@ namespace UMUploadFormalizedData.Model.Models.Converter
                 // not an error.
                 if (libIdToken != null && libIdToken.Type == JTokenType.Object)
                 {
-                    return token.ToObject<Extension.RemoveBelonData>(serializer);
+                    return token.ToObject<RemoveBelonData>(serializer);
                 }
                 else
                 {

@@ -27,17 +27,17 @@ namespace UMUploadFormalizedData.Model.Models.Converter
                     JToken libIdToken = token["LibId"] ?? token["libId"] ?? token["libid"];
                     if (libIdToken != null)
                     {
-                        return token.ToObject<Extension.UpdateBindingBelonData>(serializer);
+                        return token.ToObject<UpdateBindingBelonData>(serializer);
                     }
                     else
                     {
-                        return token.ToObject<Extension.BindingBelonData>(serializer);
+                        return token.ToObject<BindingBelonData>(serializer);
                     }
                 }
                 else
                 {
                     // Every object without a FieldDatas array, even {}, is read as a removal.
-                    return token.ToObject<Extension.RemoveBindingBelonData>(serializer);
+                    return token.ToObject<RemoveBindingBelonData>(serializer);
                 }
             }
             // Scalars and JSON null give null. A non-empty array throws.

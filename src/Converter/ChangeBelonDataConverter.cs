@@ -22,13 +22,13 @@ namespace UMUploadFormalizedData.Model.Models.Converter
                 JToken libIdToken = token["LibId"] ?? token["libId"] ?? token["libid"];
                 if (libIdToken != null && libIdToken.Type == JTokenType.Object)
                 {
-                    return token.ToObject<Extension.UpdateBelonData>(serializer);
+                    return token.ToObject<UpdateBelonData>(serializer);
                 }
                 JToken libToken = token["Lib"] ?? token["lib"];
                 // A Lib sent as a string such as "5", or as 5.0, is not Integer and gives null.
                 if (libToken != null && libToken.Type == JTokenType.Integer)
                 {
-                    return token.ToObject<Extension.CreateBelonData>(serializer);
+                    return token.ToObject<CreateBelonData>(serializer);
                 }
                 return null;
             }
@@ -49,7 +49,7 @@ namespace UMUploadFormalizedData.Model.Models.Converter
 
         public override bool CanConvert(Type objectType)
         {
-            return objectType == typeof(Model.Models.Extension.ChangeBelonData);
+            return objectType == typeof(Model.Models.ChangeBelonData);
         }
 
     }

@@ -27,7 +27,7 @@ namespace UMUploadFormalizedData.Model.Models.Converter
                 JToken libIdToken = token["LibId"] ?? token["libId"] ?? token["libid"];
                 if (libIdToken != null && libIdToken.Type == JTokenType.Object)
                 {
-                    return token.ToObject<Extension.RemoveBelonData>(serializer);
+                    return token.ToObject<RemoveBelonData>(serializer);
                 }
                 JToken libToken = token["Lib"] ?? token["lib"] ?? token["lib"];
                 if (libToken != null && libToken.Type == JTokenType.Integer)

@@ -1,7 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
-using UMUploadFormalizedData.Model.Models.Interfaces.Field;
 using UMUploadFormalizedData.Model.Models.Interfaces;
 
 namespace UMUploadFormalizedData.Model.Models.Converter
@@ -22,33 +21,33 @@ namespace UMUploadFormalizedData.Model.Models.Converter
                 JToken textToken = jObject["Text"] ?? jObject["text"];
                 if (textToken != null)
                 {
-                    return jObject.ToObject<Extension.DescriptionField>(serializer);
+                    return jObject.ToObject<DescriptionField>(serializer);
                 }
 
                 JToken valueToken = jObject["Value"] ?? jObject["value"];
                 if (valueToken != null && valueToken.Type == JTokenType.Object)
                 {
-                    return jObject.ToObject<Extension.ValueField>(serializer);
+                    return jObject.ToObject<ValueField>(serializer);
                 }
                 if (valueToken != null && valueToken.Type == JTokenType.String)
                 {
-                    return jObject.ToObject<Extension.VarCharField>(serializer);
+                    return jObject.ToObject<VarCharField>(serializer);
                 }
                 // Date tokens appear only when the reader parses date strings, as under the
                 // default DateParseHandling.DateTime. Without that, a date string stays a String
                 // and becomes VarCharField above.
                 if (valueToken != null && valueToken.Type == JTokenType.Date)
                 {
-                    return jObject.ToObject<Extension.DateField>(serializer);
+                    return jObject.ToObject<DateField>(serializer);
                 }
                 if (valueToken != null && valueToken.Type == JTokenType.Boolean)
                 {
-                    return jObject.ToObject<Extension.BooleanField>(serializer);
+                    return jObject.ToObject<BooleanField>(serializer);
                 }
                 // Integers also become DoubleField, so 3 and 3.0 read as the same type.
                 if (valueToken != null && (valueToken.Type == JTokenType.Float || valueToken.Type == JTokenType.Integer))
                 {
-                    return jObject.ToObject<Extension.DoubleField>(serializer);
+                    return jObject.ToObject<DoubleField>(serializer);
                 }
             }
 

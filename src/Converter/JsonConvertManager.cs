@@ -1,6 +1,5 @@
 using Newtonsoft.Json;
 using System;
-using UMUploadFormalizedData.Model.Models.Converter.Base;
 
 namespace UMUploadFormalizedData.Model.Models.Converter
 {

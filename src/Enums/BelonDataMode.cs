@@ -24,5 +24,10 @@ namespace UMUploadFormalizedData.Model.Models.Enums
         /// Обновить и заменить все спутники
         /// </summary>
         UpdateAndReplaceSatelliteDatas = 3,
+
+        /// <summary>
+        /// Создать или заменить существующую с переданным Id
+        /// </summary>
+        CreateOrReplace = 4,
     }
 }
