@@ -24,8 +24,7 @@ public abstract class FieldData<T> : FieldData, IUMKBBelon<FieldData<T>>
 	/// <returns></returns>
 	public bool IsEqualTo(FieldData<T> fieldData)
 	{
-		// Throws when Value is null and T is a reference type; a null value on the other side
-		// gives false.
-		return base.IsEqualTo(fieldData) && Value.Equals(fieldData.Value);
+		// A null value equals only another null value.
+		return base.IsEqualTo(fieldData) && Equals(Value, fieldData.Value);
 	}
 }

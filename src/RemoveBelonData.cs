@@ -49,10 +49,11 @@ public class RemoveBelonData : RemoveData, IBelon<RemoveBindingBelonData>, IRemo
 	/// <inheritdoc/>
 	public bool IsEqualTo(RemoveBelonData removeBelonData)
 	{
-		// The identity check is repeated here and then extended with the linked concepts.
-		if (LibId.Lib == removeBelonData.LibId.Lib && LibId.Id == removeBelonData.LibId.Id)
+		// The identity check is repeated here and then extended with the linked concepts, whose
+		// counts must match.
+		if (LibId.Lib == removeBelonData.LibId.Lib && LibId.Id == removeBelonData.LibId.Id && BindingBelonDatas.Count == removeBelonData.BindingBelonDatas.Count)
 		{
-			// One side having links and the other none gives false; both empty gives true.
+			// Both empty gives true.
 			if(BindingBelonDatas.Count > 0 && removeBelonData.BindingBelonDatas.Count > 0)
 			{
 				var arr = new bool[BindingBelonDatas.Count];
@@ -62,12 +63,11 @@ public class RemoveBelonData : RemoveData, IBelon<RemoveBindingBelonData>, IRemo
 						if (BindingBelonDatas[i].Belon.IsEqualTo(removeBindingBelonData.Belon))
 							arr[i] = true;
 				}
-				// Counts are not compared, so [a] equals [a, b] because each own link found a
-				// partner.
+				// Every own link must point to a concept equal to one of the other side's links.
 				return !arr.Where(x => x == false).Any();
 			}
 			else if (BindingBelonDatas.Count == 0 && removeBelonData.BindingBelonDatas.Count == 0) return true;
-			// Reached when exactly one side has links.
+			// Not reached, as the counts already match.
 			return false;
 
 		}

@@ -22,7 +22,7 @@ public abstract class RemoveData : IUMKBBelon<RemoveData>
 	/// <returns></returns>
 	public bool IsEqualTo(RemoveData removeData)
 	{
-		// Throws if either LibId is null; RemoveBindingBelonData allows a null LibId.
-		return LibId.Lib == removeData.LibId.Lib && LibId.Id == removeData.LibId.Id;
+		// RemoveBindingBelonData allows a null LibId, which equals only another null LibId.
+		return LibId?.Lib == removeData.LibId?.Lib && LibId?.Id == removeData.LibId?.Id;
 	}
 }

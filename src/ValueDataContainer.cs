@@ -83,9 +83,8 @@ namespace UMUploadFormalizedData.Model.Models
         /// <returns></returns>
         public override int GetHashCode()
         {
-            // The hash is per instance, so two containers that compare equal can hash differently;
-            // hashed collections will not find them by content.
-            return base.GetHashCode();
+            // The hash follows the values that IsEqualTo compares, so equal containers hash alike.
+            return HashCode.Combine(this.Value_1, this.Value_2, this.Value_3, this.Value_4);
         }
 
         /// <summary>

@@ -113,6 +113,7 @@ namespace UMUploadFormalizedData.Model.Tests
 
             var cell = new ValueDataContainer { Value_1 = "5", Lib_1 = new LibId { Lib = 1, Id = 2 }, Row = 3 };
             Assert.True(cell.Equals(new ValueDataContainer { Value_1 = "5", Lib_1 = new LibId { Lib = 1, Id = 2 } }));
+            Assert.Single(new[] { cell, new ValueDataContainer { Value_1 = "5", Lib_1 = new LibId { Lib = 1, Id = 2 } } }.Distinct());
             Assert.False(cell.IsEqualTo(new ValueDataContainer { Value_1 = "5", Lib_1 = new LibId { Lib = 1, Id = 3 } }));
             Assert.False(cell.IsEqualTo(new ValueDataContainer { Value_1 = "5" }));
         }

@@ -109,6 +109,9 @@ namespace UMUploadFormalizedData.Model.Tests
             Assert.True(remove.IsEqualTo((IConceptData)removeOther));
             remove.BindingBelonDatas.Add(new RemoveBindingBelonData(new LibId { Lib = 1, Id = 4 }));
             Assert.False(remove.IsEqualTo(removeOther));
+            removeOther.BindingBelonDatas.Add(new RemoveBindingBelonData(new LibId { Lib = 1, Id = 4 }));
+            Assert.False(remove.IsEqualTo(removeOther));
+            Assert.False(remove.BindingBelonDatas[0].IsEqualTo(new RemoveBindingBelonData(null, new SMLite.Models.LibId { Lib = 1 })));
         }
     }
 }
