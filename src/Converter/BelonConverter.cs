@@ -41,8 +41,7 @@ namespace UMUploadFormalizedData.Model.Models.Converter
             {
                 return null;
             }
-            var message = "Unexpected JSON format encountered in MaterialArrayConverter: " + token.ToString();
-            throw new JsonSerializationException(message);
+            throw new JsonSerializationException("Unexpected JSON format encountered in MaterialArrayConverter: " + token.ToString());
         }
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
@@ -52,7 +51,7 @@ namespace UMUploadFormalizedData.Model.Models.Converter
         public override bool CanWrite => false;
 
         /// <summary>
-        /// Only the exact interface matches, so ToObject on a concrete Extension type does not pick
+        /// Only the exact interface matches, so ToObject on a concrete type does not pick
         /// this converter again through CanConvert.
         /// </summary>
         public override bool CanConvert(Type objectType)

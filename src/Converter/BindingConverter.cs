@@ -45,8 +45,7 @@ namespace UMUploadFormalizedData.Model.Models.Converter
             {
                 return null;
             }
-            var message = "Unexpected JSON format encountered in MaterialArrayConverter: " + token.ToString();
-            throw new JsonSerializationException(message);
+            throw new JsonSerializationException("Unexpected JSON format encountered in MaterialArrayConverter: " + token.ToString());
         }
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {

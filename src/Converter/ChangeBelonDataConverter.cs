@@ -37,8 +37,7 @@ namespace UMUploadFormalizedData.Model.Models.Converter
             {
                 return null;
             }
-            var message = "Unexpected JSON format encountered in MaterialArrayConverter: " + token.ToString();
-            throw new JsonSerializationException(message);
+            throw new JsonSerializationException("Unexpected JSON format encountered in MaterialArrayConverter: " + token.ToString());
         }
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
@@ -49,7 +48,7 @@ namespace UMUploadFormalizedData.Model.Models.Converter
 
         public override bool CanConvert(Type objectType)
         {
-            return objectType == typeof(Model.Models.ChangeBelonData);
+            return objectType == typeof(ChangeBelonData);
         }
 
     }

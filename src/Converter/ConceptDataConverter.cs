@@ -29,7 +29,7 @@ namespace UMUploadFormalizedData.Model.Models.Converter
                 {
                     return token.ToObject<RemoveBelonData>(serializer);
                 }
-                JToken libToken = token["Lib"] ?? token["lib"] ?? token["lib"];
+                JToken libToken = token["Lib"] ?? token["lib"];
                 if (libToken != null && libToken.Type == JTokenType.Integer)
                 {
                     // An integer Lib maps to LibId, while an object LibId above maps to
@@ -43,8 +43,7 @@ namespace UMUploadFormalizedData.Model.Models.Converter
             {
                 return null;
             }
-            var message = "Unexpected JSON format encountered in MaterialArrayConverter: " + token.ToString();
-            throw new JsonSerializationException(message);
+            throw new JsonSerializationException("Unexpected JSON format encountered in MaterialArrayConverter: " + token.ToString());
         }
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
