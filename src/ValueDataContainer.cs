@@ -11,9 +11,6 @@ namespace UMUploadFormalizedData.Model.Models
     /// </summary>
     [Serializable]
     [DataContract]
-    /// <summary>
-    /// Контейнер для хранения данных полученных на сервере
-    /// </summary>
     public class ValueDataContainer : IUMKBBelon<ValueDataContainer>
     {
         /// <summary>

@@ -10,9 +10,6 @@ namespace UMUploadFormalizedData.Model.Models
     /// </summary>
     [Serializable]
     [DataContract]
-    /// <summary>
-    /// Значения для загрузки
-    /// </summary>
     public class ValueField : FieldData<ValueDataContainer>
     {
         /// <summary>

@@ -10,11 +10,6 @@ namespace UMUploadFormalizedData.Model.Models
     /// </summary>
     [Serializable]
     [DataContract]
-    /// <summary>
-    /// Сущность полученная с клиента
-    /// 1. Значение
-    /// 2. Способ создания и загрузки
-    /// </summary>
     public class VarCharField : FieldData<string>
     {
         /// <summary>
